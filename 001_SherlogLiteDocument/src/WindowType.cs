@@ -1,0 +1,14 @@
+namespace SherlogLite.Document
+{
+    /// <summary>
+    /// In the binary form the numeric value of a member is stored, so add new members only at the
+    /// end.
+    /// </summary>
+    public enum WindowType
+    {
+        Round,
+        Oval,
+        Vertical,
+        Horizontal
+    }
+}

@@ -161,7 +161,7 @@ namespace SherlogLite
                         measurement.Type = MeasurementType.MeasurementTypes.DrainValve;
                         break;
                     case "O.H. VALUE":
-                        measurement.Type = MeasurementType.MeasurementTypes.Vent;
+                        measurement.Type = MeasurementType.MeasurementTypes.OpenhatchIN;
                         break;
                     default:
                         measurement.Type = MeasurementType.MeasurementTypes.Leak;

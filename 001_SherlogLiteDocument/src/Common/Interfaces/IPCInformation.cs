@@ -1,0 +1,15 @@
+using System;
+
+namespace SherlogLite.Common.Interfaces
+{
+    public interface IPCInformation
+    {
+        int Id { get; set; }
+        int SoftwareMajor { get; set; }
+        int SoftwareMinor { get; set; }
+        int SQLiteVersion { get; set; }
+        int Spare { get; set; }
+        int SerialNumber { get; set; }
+        DateTime DevDate { get; set; }
+    }
+}

@@ -988,7 +988,7 @@ namespace SherlogLite
 
 		// Close all TabPage (Loading file)
 		private void deleteAllTabs() {
-			foreach (TabPage tp in this.panelMain.TabPages) {
+			foreach (TabPage tp in this.panelMain.TabPages.Cast<TabPage>().ToList()) {
 				this.panelMain.TabPages.Remove(tp);
 			}
 		}

@@ -95,6 +95,7 @@ namespace SherlogLite
                     // the tab.
                     Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
                     panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+                    DrawChildControls(bitmap);
                     _listBitmapHatch.Add(bitmap);
                 }
 
@@ -140,6 +141,7 @@ namespace SherlogLite
                     {
                         Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
                         panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+                        DrawChildControls(bitmap);
                         _listBitmapDoor.Add(bitmap);
                     }
                 }
@@ -188,6 +190,7 @@ namespace SherlogLite
                     {
                         Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
                         panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+                        DrawChildControls(bitmap);
                         _listBitmapWindow.Add(bitmap);
                     }
                 }
@@ -197,6 +200,25 @@ namespace SherlogLite
             // the result is an empty list.
             ListBitmap = new List<Bitmap>();
             ListBitmap = _listBitmapHatch.Concat(_listBitmapDoor).Concat(_listBitmapWindow).ToList<Bitmap>();
+        }
+
+        /// <summary>
+        /// Under Mono DrawToBitmap paints the panel alone, without its child controls, so each
+        /// child is drawn into the bitmap at its bounds, lowest in the z-order first.
+        /// </summary>
+        private static void DrawChildControls(Bitmap bitmap)
+        {
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                foreach (Control c in panel.Controls.Cast<Control>().Reverse().Where(c => c.Width > 0 && c.Height > 0))
+                {
+                    using (Bitmap child = new Bitmap(c.Width, c.Height))
+                    {
+                        c.DrawToBitmap(child, new Rectangle(0, 0, c.Width, c.Height));
+                        g.DrawImage(child, c.Location);
+                    }
+                }
+            }
         }
 
         private static Panel CreatePanel(Size panelSize, Image backgroundImage)

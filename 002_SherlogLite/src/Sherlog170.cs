@@ -97,7 +97,7 @@ namespace SherlogLite
                     }
 
                     //Measure type
-                    measurement.TypeString = Regex.Split(line, @"^(?<leadspace>\s+)?(?<measNum>\d+\s+)(?<holdNum>hold\s+\d+\s+)(?<hatchNum>hatch\s+\d+\s+)")[1].Split(new char[] { '\t' })[0].Trim();
+                    measurement.TypeString = Regex.Split(line, @"^(?<leadspace>\s+)?(?<measNum>\d+\s+)(?<holdNum>hold\s+\d+\s+)(?<hatchNum>hatch\s+\d+\s+)").Last().Split(new char[] { '\t' })[0].Trim();
 
                     //Measure timestamp
                     if (m.Groups["measDate"] != null)

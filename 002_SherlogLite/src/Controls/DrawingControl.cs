@@ -79,6 +79,7 @@ namespace SherlogLite.Controls
         {
             BaseControl marker = (BaseControl)sender;
             MarkerGrid.SelectedObject = marker;
+            MarkerGrid.Refresh();
             _dragStart = e.Location;
             _resizing = isOnEnd(marker, e.Location);
         }

@@ -9,7 +9,7 @@ namespace SherlogLite
 	{
 		public frmAbout() {
 			InitializeComponent();
-			lblVersion.Text = string.Format("Version {0}", Application.ProductVersion);
+			lblVersion.Text = string.Format("Version {0}", GetType().Assembly.GetName().Version);
 		}
 	}
 }

@@ -1125,8 +1125,12 @@ namespace SherlogLite
 		private void swapTabPages(TabControl tc, TabPage src, TabPage dst) {
 			int srci = tc.TabPages.IndexOf(src);
 			int dsti = tc.TabPages.IndexOf(dst);
-			tc.TabPages[dsti] = src;
-			tc.TabPages[srci] = dst;
+			tc.TabPages.Remove(src);
+			tc.TabPages.Insert(dsti, src);
+			tc.TabPages.Remove(dst);
+			tc.TabPages.Insert(srci, dst);
+			// Clears the selection so that the caller's new selection shows its page.
+			tc.SelectedIndex = -1;
 			tc.Refresh();
 		}
 

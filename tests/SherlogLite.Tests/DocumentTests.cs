@@ -67,6 +67,18 @@ namespace SherlogLite.Tests
             Assert.Contains("<VesselName>MV Testship</VesselName>", new SurveyDocument() { DocumentInfo = info }.ToXml().OuterXml);
         }
 
+        [Fact]
+        public void HelperPassesTextThatDoesNotParseThroughAndReadsItAsZero()
+        {
+            Assert.Equal("2024-03-05", Helper.FormatDate("2024-03-05 14:07", "yyyy-MM-dd"));
+            Assert.Equal("not a date", Helper.FormatDate("not a date", "yyyy-MM-dd"));
+            Assert.Equal("12.50", Helper.FormatFloat("12.5", "0.00"));
+            Assert.Equal("n/a", Helper.FormatFloat("n/a", "0.00"));
+            Assert.Equal(0f, Helper.StringToFloat(null));
+            Assert.Equal(7, Helper.StringToInt("7"));
+            Assert.Equal(0, Helper.StringToInt("99999999999"));
+        }
+
         private static Color IconColor(string name)
         {
             using (Stream s = typeof(SurveyDocument).Assembly.GetManifestResourceStream("SherlogLite.Document.Resources.Icons." + name + ".ico"))

@@ -71,14 +71,14 @@ namespace Xceed.Words.NET
             var elements = remoteDocument.Element.ChildElements.Where(e => !(e is W.SectionProperties)).Select(e => e.CloneNode(true)).ToList();
             elements.Insert(append ? 0 : elements.Count, new W.Paragraph(new W.Run(new W.Break() { Type = W.BreakValues.Page })));
             W.SectionProperties section = body.Elements<W.SectionProperties>().LastOrDefault();
-            foreach (var e in elements)
+            for (int i = 0; i < elements.Count; i++)
             {
                 if (!append)
-                    body.InsertAt(e, elements.IndexOf(e));
+                    body.InsertAt(elements[i], i);
                 else if (section != null)
-                    section.InsertBeforeSelf(e);
+                    section.InsertBeforeSelf(elements[i]);
                 else
-                    body.AppendChild(e);
+                    body.AppendChild(elements[i]);
             }
         }
 

@@ -556,6 +556,7 @@ namespace SherlogLite
 						// Emitter
 						if (c is Emitter) {
 							Document.Emitter emitter = new Document.Emitter() {
+								Id = ((BaseControl)c).Id,
 								HoldNr = SubHatch.HoldNr,
 								HatchNr = SubHatch.HatchNr,
 								SubHatchNr = SubHatch.SubHatchNr,
@@ -754,12 +755,12 @@ namespace SherlogLite
 										}
 										break;
 								}
-								// Timestamp is not restored from the file on this path.
 								c.Id = measurement.Id;
 								c.Measure = measurement.Rms;
 								c.SensorNr = measurement.SensorNr;
 								c.Comment = measurement.Comment;
 								c.Amplification = measurement.Amplification;
+								c.Timestamp = measurement.Datetime;
 							}
 						}
 
@@ -801,6 +802,7 @@ namespace SherlogLite
 							c.SensorNr = measurement.SensorNr;
 							c.Comment = measurement.Comment;
 							c.Amplification = measurement.Amplification;
+							c.Timestamp = measurement.Datetime;
 						}
 					}
 				}
@@ -839,6 +841,7 @@ namespace SherlogLite
 							c.SensorNr = measurement.SensorNr;
 							c.Comment = measurement.Comment;
 							c.Amplification = measurement.Amplification;
+							c.Timestamp = measurement.Datetime;
 						}
 					}
 				}
@@ -977,6 +980,10 @@ namespace SherlogLite
 		private void deleteHatchToolStripMenuItem_Click(object sender, EventArgs e) {
 			if (clickedTabPage != null) {
 				this.panelMain.TabPages.Remove(clickedTabPage);
+				// Clears the selection before selecting again, so that the selected page shows.
+				int selectedIndex = this.panelMain.SelectedIndex;
+				this.panelMain.SelectedIndex = -1;
+				this.panelMain.SelectedIndex = selectedIndex;
 			}
 			if (panelMain.TabPages.Count <= 0) {
 				((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = false;

@@ -164,12 +164,19 @@ namespace SherlogLite.Tests
         }
 
         [Fact]
-        public void DeletingTheLastTabHidesAddObjectAndGenerate()
+        public void DeletingATabShowsTheNextAndTheLastHidesAddObjectAndGenerate()
         {
             Click("NewDoor");
+            Click("NewWindow");
+            form.panelMain.SelectedIndex = 1;
+            form.clickedTabPage = form.panelMain.TabPages[1];
+            Call("deleteHatchToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("Window 1", form.panelMain.SelectedTab.Text);
+            Assert.True(form.panelMain.SelectedTab.Visible);
+
             form.clickedTabPage = form.panelMain.TabPages[0];
             Call("deleteHatchToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "Door 1" }, form.panelMain.TabPages.Cast<TabPage>().Select(p => p.Text));
+            Assert.Equal(new[] { "Window 1" }, form.panelMain.TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.True(GroupVisible("AddObject"));
 
             form.clickedTabPage = form.panelMain.TabPages[0];
@@ -214,6 +221,8 @@ namespace SherlogLite.Tests
             OpenFile(TesterFile(), SherlogLite.OpenFile.Sherlog170Data);
             Click("NewWindow");
             Click("NewLinearLeak");
+            form.panelMain.SelectedIndex = 0;
+            Click("NewEmitter");
             List<string> before = form.panelMain.TabPages.Cast<TabPage>().Select(p => p.Text.Replace("    x", "")).ToList();
             List<BaseControl> markersBefore = Enumerable.Range(0, 3).SelectMany(Markers).ToList();
             Assert.True((bool)Call("CheckDataChanged", Info()));
@@ -228,6 +237,8 @@ namespace SherlogLite.Tests
             Assert.Equal(before, form.panelMain.TabPages.Cast<TabPage>().Select(p => p.Text.Replace("    x", "")));
             List<BaseControl> markersAfter = Enumerable.Range(0, 3).SelectMany(Markers).ToList();
             Assert.Equal(markersBefore.Select(m => new { Type = m.GetType(), m.Id, m.Measure, m.Comment, m.SensorNr, m.Amplification, m.Size }), markersAfter.Select(m => new { Type = m.GetType(), m.Id, m.Measure, m.Comment, m.SensorNr, m.Amplification, m.Size }));
+            Assert.Equal(markersBefore.Where(m => !(m is Emitter)).Select(m => m.Timestamp), markersAfter.Where(m => !(m is Emitter)).Select(m => m.Timestamp));
+            Assert.Contains(new DateTime(2024, 1, 15, 10, 30, 0), markersAfter.Select(m => m.Timestamp));
             Assert.All(markersBefore.Zip(markersAfter, (b, a) => Math.Abs(b.Left - a.Left) + Math.Abs(b.Top - a.Top)), d => Assert.True(d <= 2));
             Assert.False((bool)Call("CheckDataChanged", Info()));
 

@@ -135,11 +135,12 @@ namespace SherlogLite.Document
 		public SurveyDocumentInfo XmlDeSerializeObject(string filename)
 		{
 			// FileShare.Read lets other readers open the file while it is being read.
-			FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-			XmlSerializer xmlSerializer = new XmlSerializer(typeof(SurveyDocumentInfo));
-			SurveyDocumentInfo obj2 = (SurveyDocumentInfo)xmlSerializer.Deserialize(fs);
-			fs.Close();
-			return obj2;
+			using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+			{
+				XmlSerializer xmlSerializer = new XmlSerializer(typeof(SurveyDocumentInfo));
+				SurveyDocumentInfo obj2 = (SurveyDocumentInfo)xmlSerializer.Deserialize(fs);
+				return obj2;
+			}
 		}
 		#endregion
 
@@ -165,11 +166,12 @@ namespace SherlogLite.Document
 		/// <returns></returns>
 		public SurveyDocumentInfo DeSerializeObject(string filename)
 		{
-			Stream stream = File.Open(filename, FileMode.Open);
-			var serializer = new XmlSerializer(typeof(SurveyDocumentInfo));
-			SurveyDocumentInfo result = (SurveyDocumentInfo)serializer.Deserialize(stream);
-			stream.Close();
-			return result;
+			using (Stream stream = File.Open(filename, FileMode.Open))
+			{
+				var serializer = new XmlSerializer(typeof(SurveyDocumentInfo));
+				SurveyDocumentInfo result = (SurveyDocumentInfo)serializer.Deserialize(stream);
+				return result;
+			}
 		}
 		#endregion
 	}

@@ -27,6 +27,7 @@ namespace SherlogLite.Document
         private SurveyDocumentInfo _documentInfo;
         private string _titleDocument;
         private List<Bitmap> _listBitmap;
+        private int _bitmapIndex;
 
         public enum ImageLayout { Icons, Symbols };
         private ImageLayout _imagelayout;
@@ -137,6 +138,8 @@ namespace SherlogLite.Document
         private DocX Generate()
         {
             DocX doc = DocX.Load(_firstpagetemplateFile);
+            _bitmapIndex = 0;
+            string title = Title;
 
             // set these fields which word can find in autotext (Title, creation/modification dates, language)
             doc.AddCoreProperty("dc:title", Title);
@@ -191,6 +194,9 @@ namespace SherlogLite.Document
                 removePictureLegend(doc);
             }
 
+            // The page passes set Title to each page's kind; the document's own title comes back
+            // for the next Generate.
+            Title = title;
             return doc;
         }
 
@@ -464,6 +470,9 @@ namespace SherlogLite.Document
                     }
                     countrownr++;
                 }
+                // From the last template row up, so that the rows inserted and removed for one
+                // template do not move the index of the next.
+                rownr.Reverse();
 
                 foreach (var r in rownr)
                 {
@@ -534,6 +543,7 @@ namespace SherlogLite.Document
                     }
                     countrownr++;
                 }
+                rownr.Reverse();
                 foreach (var r in rownr)
                 {
                     doc.Tables[t].RemoveRow(r);
@@ -543,9 +553,10 @@ namespace SherlogLite.Document
         }
 
         /// <summary>
-        /// Consumes _listBitmap from the front, one bitmap per [[Survey.Panel.Image]] paragraph.
+        /// Takes the bitmaps of _listBitmap in turn, one per [[Survey.Panel.Image]] paragraph, and
+        /// leaves the list as it is, so the next Generate starts again at its first bitmap.
         /// Pictures must be queued in the same order as the pages are generated. The list must not
-        /// be null. Once it is empty, remaining tags are left as text.
+        /// be null. Once all are used, remaining tags are left as text.
         /// </summary>
         private void replacePicture(DocX doc)
         {
@@ -553,10 +564,10 @@ namespace SherlogLite.Document
             {
                 if (paragraph.Text.Contains("[[Survey.Panel.Image]]"))
                 {
-                    if(_listBitmap.Count > 0)
+                    if(_bitmapIndex < _listBitmap.Count)
                     {
-                        MemoryStream pictureStream = Helper.ToStream(_listBitmap[0], ImageFormat.Png);
-                        Picture p = doc.AddImage(pictureStream, "image/jpeg").CreatePicture();
+                        MemoryStream pictureStream = Helper.ToStream(_listBitmap[_bitmapIndex], ImageFormat.Png);
+                        Picture p = doc.AddImage(pictureStream, "image/png").CreatePicture();
                         // Fixed display size of 510 by 230, independent of the bitmap's own
                         // dimensions.
                         p.Width = 510;
@@ -564,9 +575,8 @@ namespace SherlogLite.Document
                         paragraph.InsertPicture(p, 0);
                         paragraph.ReplacePicture(p, p);
                         paragraph.ReplaceText("[[Survey.Panel.Image]]", "", false, RegexOptions.None, null, null, MatchFormattingOptions.ExactMatch, true, false, true);
-                        // Removing the used bitmap lets the next page's placeholder take the
-                        // following picture.
-                        _listBitmap.RemoveAt(0);
+                        // Moving on lets the next page's placeholder take the following picture.
+                        _bitmapIndex++;
                     }                    
                 }
             }

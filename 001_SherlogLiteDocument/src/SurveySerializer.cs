@@ -142,10 +142,32 @@ namespace SherlogLite.Document
         public DeviceInformation(SerializationInfo info, StreamingContext ctxt)
         {
             Id = (int)info.GetValue("Id", typeof(int));
+            Firmware = (int)info.GetValue("Firmware", typeof(int));
+            Fpga = (int)info.GetValue("Fpga", typeof(int));
+            Kernel = (int)info.GetValue("Kernel", typeof(int));
+            EquipmentNr = (string)info.GetValue("EquipmentNr", typeof(string));
+            PcbNr = (int)info.GetValue("PcbNr", typeof(int));
+            PcbId = (int)info.GetValue("PcbId", typeof(int));
+            Spare = (int)info.GetValue("Spare", typeof(int));
+            CalibrationDate = (DateTime)info.GetValue("CalibrationDate", typeof(DateTime));
+            CalibratedTillDate = (DateTime)info.GetValue("CalibratedTillDate", typeof(DateTime));
+            CreationDate = (DateTime)info.GetValue("CreationDate", typeof(DateTime));
+            SurveyList = (List<Survey>)info.GetValue("SurveyList", typeof(List<Survey>));
         }
         public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
         {
             info.AddValue("Id", Id);
+            info.AddValue("Firmware", Firmware);
+            info.AddValue("Fpga", Fpga);
+            info.AddValue("Kernel", Kernel);
+            info.AddValue("EquipmentNr", EquipmentNr);
+            info.AddValue("PcbNr", PcbNr);
+            info.AddValue("PcbId", PcbId);
+            info.AddValue("Spare", Spare);
+            info.AddValue("CalibrationDate", CalibrationDate);
+            info.AddValue("CalibratedTillDate", CalibratedTillDate);
+            info.AddValue("CreationDate", CreationDate);
+            info.AddValue("SurveyList", SurveyList, typeof(List<Survey>));
         }
     }
     [Serializable]
@@ -275,9 +297,27 @@ namespace SherlogLite.Document
         public Survey(SerializationInfo info, StreamingContext ctxt)
         {
             Id = (int)info.GetValue("Id", typeof(int));
+            UID = (string)info.GetValue("UID", typeof(string));
             Imo = (string)info.GetValue("Imo", typeof(string));
             OperatorId = (int)info.GetValue("OperatorId", typeof(int));
+            FunctionalTestBegin = (int)info.GetValue("FunctionalTestBegin", typeof(int));
+            FunctionalTestEnd = (int)info.GetValue("FunctionalTestEnd", typeof(int));
+            Spare1 = (int)info.GetValue("Spare1", typeof(int));
+            Spare2 = (int)info.GetValue("Spare2", typeof(int));
+            Datetime = (DateTime)info.GetValue("Datetime", typeof(DateTime));
+            DatetimeEnd = (DateTime)info.GetValue("DatetimeEnd", typeof(DateTime));
+            Active = (int)info.GetValue("Active", typeof(int));
+            VesselName = (string)info.GetValue("VesselName", typeof(string));
             PortName = (string)info.GetValue("PortName", typeof(string));
+            Sensor1GARRALIA8 = (int)info.GetValue("Sensor1GARRALIA8", typeof(int));
+            Sensor2GARRALIA8 = (int)info.GetValue("Sensor2GARRALIA8", typeof(int));
+            Sensor3GARRALIA8 = (int)info.GetValue("Sensor3GARRALIA8", typeof(int));
+            Sensor4GARRALIA8 = (int)info.GetValue("Sensor4GARRALIA8", typeof(int));
+            Sensor5GARRALIA8 = (int)info.GetValue("Sensor5GARRALIA8", typeof(int));
+            Sensor6GARRALIA8 = (int)info.GetValue("Sensor6GARRALIA8", typeof(int));
+            Sensor7GARRALIA8 = (int)info.GetValue("Sensor7GARRALIA8", typeof(int));
+            Sensor8GARRALIA8 = (int)info.GetValue("Sensor8GARRALIA8", typeof(int));
+            Operator = (Operator)info.GetValue("Operator", typeof(Operator));
             // A list stored as null comes back as null, not as an empty list.
             HoldList = (List<Hold>)info.GetValue("HoldList", typeof(List<Hold>));
             DoorList = (List<Door>)info.GetValue("DoorList", typeof(List<Door>));
@@ -287,9 +327,27 @@ namespace SherlogLite.Document
         public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
         {
             info.AddValue("Id", Id);
+            info.AddValue("UID", UID);
             info.AddValue("Imo", Imo);
             info.AddValue("OperatorId", OperatorId);
+            info.AddValue("FunctionalTestBegin", FunctionalTestBegin);
+            info.AddValue("FunctionalTestEnd", FunctionalTestEnd);
+            info.AddValue("Spare1", Spare1);
+            info.AddValue("Spare2", Spare2);
+            info.AddValue("Datetime", Datetime);
+            info.AddValue("DatetimeEnd", DatetimeEnd);
+            info.AddValue("Active", Active);
+            info.AddValue("VesselName", VesselName);
             info.AddValue("PortName", PortName);
+            info.AddValue("Sensor1GARRALIA8", Sensor1GARRALIA8);
+            info.AddValue("Sensor2GARRALIA8", Sensor2GARRALIA8);
+            info.AddValue("Sensor3GARRALIA8", Sensor3GARRALIA8);
+            info.AddValue("Sensor4GARRALIA8", Sensor4GARRALIA8);
+            info.AddValue("Sensor5GARRALIA8", Sensor5GARRALIA8);
+            info.AddValue("Sensor6GARRALIA8", Sensor6GARRALIA8);
+            info.AddValue("Sensor7GARRALIA8", Sensor7GARRALIA8);
+            info.AddValue("Sensor8GARRALIA8", Sensor8GARRALIA8);
+            info.AddValue("Operator", Operator);
             // The explicit type keeps the stored type as List<Hold> even when the value is null.
             info.AddValue("HoldList", HoldList, typeof(List<Hold>));
             info.AddValue("DoorList", DoorList, typeof(List<Door>));
@@ -386,6 +444,7 @@ namespace SherlogLite.Document
             HatchNr = (int)info.GetValue("HatchNr", typeof(int));
             SubHatchNr = (int)info.GetValue("SubHatchNr", typeof(int));
             NrOfPanels = (int)info.GetValue("NrOfPanels", typeof(int));
+            BowDirection = (BowDirection)info.GetValue("BowDirection", typeof(BowDirection));
             // The key "EmmitterList" is spelled the same way in GetObjectData; both places must
             // change together or reading fails.
             EmitterList = (List<Emitter>)info.GetValue("EmmitterList", typeof(List<Emitter>));
@@ -397,6 +456,7 @@ namespace SherlogLite.Document
             info.AddValue("HatchNr", HatchNr);
             info.AddValue("SubHatchNr", SubHatchNr);
             info.AddValue("NrOfPanels", NrOfPanels);
+            info.AddValue("BowDirection", BowDirection);
             info.AddValue("EmmitterList", EmitterList);
             info.AddValue("MeasurementList", MeasurementList);
         }
@@ -456,6 +516,8 @@ namespace SherlogLite.Document
         {
             DoorNr = (string)info.GetValue("DoorNr", typeof(string));
             SubDoorNr = (int)info.GetValue("SubDoorNr", typeof(int));
+            DoorType = (DoorType)info.GetValue("DoorType", typeof(DoorType));
+            DoorPosition = (DoorPosition)info.GetValue("DoorPosition", typeof(DoorPosition));
             MeasurementList = (List<Measurement>)info.GetValue("MeasurementList", typeof(List<Measurement>));
         }
 
@@ -463,6 +525,8 @@ namespace SherlogLite.Document
         {
             info.AddValue("DoorNr", DoorNr);
             info.AddValue("SubDoorNr", SubDoorNr);
+            info.AddValue("DoorType", DoorType);
+            info.AddValue("DoorPosition", DoorPosition);
             info.AddValue("MeasurementList", MeasurementList);
         }
     }
@@ -511,6 +575,7 @@ namespace SherlogLite.Document
         {
             WindowNr = (string)info.GetValue("WindowNr", typeof(string));
             SubWindowNr = (int)info.GetValue("SubWindowNr", typeof(int));
+            WindowType = (WindowType)info.GetValue("WindowType", typeof(WindowType));
             MeasurementList = (List<Measurement>)info.GetValue("MeasurementList", typeof(List<Measurement>));
         }
 
@@ -518,6 +583,7 @@ namespace SherlogLite.Document
         {
             info.AddValue("WindowNr", WindowNr);
             info.AddValue("SubWindowNr", SubWindowNr);
+            info.AddValue("WindowType", WindowType);
             info.AddValue("MeasurementList", MeasurementList);
         }
     }
@@ -621,16 +687,64 @@ namespace SherlogLite.Document
         }
         public Measurement(SerializationInfo info, StreamingContext ctxt)
         {
+            Id = (int)info.GetValue("Id", typeof(int));
+            SurveyId = (int)info.GetValue("SurveyId", typeof(int));
+            X = (double)info.GetValue("X", typeof(double));
+            Y = (double)info.GetValue("Y", typeof(double));
             HoldNr = (int)info.GetValue("HoldNr", typeof(int));
+            HatchNr = (int)info.GetValue("HatchNr", typeof(int));
+            SubHatchNr = (int)info.GetValue("SubHatchNr", typeof(int));
             DoorNr = (string)info.GetValue("DoorNr", typeof(string));
+            SubDoorNr = (int)info.GetValue("SubDoorNr", typeof(int));
             WindowNr = (string)info.GetValue("WindowNr", typeof(string));
+            SubWindowNr = (int)info.GetValue("SubWindowNr", typeof(int));
+            MaxRms = (string)info.GetValue("MaxRms", typeof(string));
+            Rms = (string)info.GetValue("Rms", typeof(string));
+            Amplification = (string)info.GetValue("Amplification", typeof(string));
+            Filter = (int)info.GetValue("Filter", typeof(int));
+            Mixer = (int)info.GetValue("Mixer", typeof(int));
+            SensorNr = (int)info.GetValue("SensorNr", typeof(int));
+            Spare1 = (int)info.GetValue("Spare1", typeof(int));
+            Spare2 = (int)info.GetValue("Spare2", typeof(int));
+            Type = (MeasurementType.MeasurementTypes)info.GetValue("Type", typeof(MeasurementType.MeasurementTypes));
+            Comment = (string)info.GetValue("Comment", typeof(string));
+            Datetime = (DateTime)info.GetValue("Datetime", typeof(DateTime));
+            Active = (int)info.GetValue("Active", typeof(int));
+            X2 = (double)info.GetValue("X2", typeof(double));
+            Y2 = (double)info.GetValue("Y2", typeof(double));
+            EquipmentCalibrationDate = (DateTime)info.GetValue("EquipmentCalibrationDate", typeof(DateTime));
+            SensorCalibrationDate = (DateTime)info.GetValue("SensorCalibrationDate", typeof(DateTime));
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
         {
+            info.AddValue("Id", Id);
+            info.AddValue("SurveyId", SurveyId);
+            info.AddValue("X", X);
+            info.AddValue("Y", Y);
             info.AddValue("HoldNr", HoldNr);
+            info.AddValue("HatchNr", HatchNr);
+            info.AddValue("SubHatchNr", SubHatchNr);
             info.AddValue("DoorNr", DoorNr);
-            info.AddValue("WindowNr",WindowNr);
+            info.AddValue("SubDoorNr", SubDoorNr);
+            info.AddValue("WindowNr", WindowNr);
+            info.AddValue("SubWindowNr", SubWindowNr);
+            info.AddValue("MaxRms", MaxRms);
+            info.AddValue("Rms", Rms);
+            info.AddValue("Amplification", Amplification);
+            info.AddValue("Filter", Filter);
+            info.AddValue("Mixer", Mixer);
+            info.AddValue("SensorNr", SensorNr);
+            info.AddValue("Spare1", Spare1);
+            info.AddValue("Spare2", Spare2);
+            info.AddValue("Type", Type);
+            info.AddValue("Comment", Comment);
+            info.AddValue("Datetime", Datetime);
+            info.AddValue("Active", Active);
+            info.AddValue("X2", X2);
+            info.AddValue("Y2", Y2);
+            info.AddValue("EquipmentCalibrationDate", EquipmentCalibrationDate);
+            info.AddValue("SensorCalibrationDate", SensorCalibrationDate);
         }
     }
 

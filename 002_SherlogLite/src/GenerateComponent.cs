@@ -24,6 +24,7 @@ namespace SherlogLite
         private static List<Bitmap> _listBitmapHatch;
         private static List<Bitmap> _listBitmapDoor;
         private static List<Bitmap> _listBitmapWindow;
+        private static readonly Font designedTextFont = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
         public static void PanelGenerate(TabControl tabControl)
         {
@@ -97,6 +98,8 @@ namespace SherlogLite
                     panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
                     DrawChildControls(bitmap);
                     _listBitmapHatch.Add(bitmap);
+                    // The bitmap is all that is kept; the panel and the controls on it are released.
+                    panel.Dispose();
                 }
 
                 // These are separate if statements rather than else branches, so a tab holding
@@ -143,6 +146,7 @@ namespace SherlogLite
                         panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
                         DrawChildControls(bitmap);
                         _listBitmapDoor.Add(bitmap);
+                        panel.Dispose();
                     }
                 }
 
@@ -192,6 +196,7 @@ namespace SherlogLite
                         panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
                         DrawChildControls(bitmap);
                         _listBitmapWindow.Add(bitmap);
+                        panel.Dispose();
                     }
                 }
             }
@@ -522,7 +527,7 @@ namespace SherlogLite
             return new Label()
             {
                 BackColor = Color.Transparent,
-                Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))),
+                Font = designedTextFont,
                 ForeColor = System.Drawing.Color.FromArgb(64, 64, 64),
                 AutoSize = true,
                 Location = new Point(panel.Width - 350, panel.Height - 30),

@@ -37,7 +37,7 @@ namespace SherlogLite
         public static void GenerateDocx(string FullDocumentName, SurveyDocumentInfo info, List<Bitmap> listBitmap)
         {
             string documentExportPath = "";
-            string documentFileName = "";
+            string documentFileName = string.Format("SherlogReportCreator_{0}.docx", DateTime.Now.ToString("yyyy-MM-dd"));
 
             FileInfo fileInfo;
             FileInfo fileInfoTemplateFirstPage;
@@ -88,8 +88,9 @@ namespace SherlogLite
                     ListBitmap = renderImages
                 };
 
-                // An empty name means the export folder is taken from settings. An empty location
-                // setting leaves the path relative to the working directory.
+                // An empty name means the export folder is taken from settings and the file gets
+                // the dated default name. An empty location setting leaves the path relative to
+                // the working directory.
                 if (FullDocumentName == string.Empty)
                 {
                     documentExportPath = Properties.Settings.Default.DocumentSurveyLocation;

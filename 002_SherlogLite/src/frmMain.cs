@@ -397,9 +397,12 @@ namespace SherlogLite
 		{
 			switch ((SaveFile)saveReportFileDialog.Tag) {
 				case SaveFile.SherlogReportDocument: // generate doc
-					// The snapshot and bitmap list are read inside the worker thread, after
-					// GenerateComponent.PanelGenerate has filled ListBitmap.
-					new System.Threading.Thread(() => SherlogReport.GenerateDocx(saveReportFileDialog.FileName, createDocumentInfoFile(), GenerateComponent.ListBitmap)).Start();
+					// The file name, snapshot and bitmap list are taken here on the UI thread, after
+					// GenerateComponent.PanelGenerate has filled ListBitmap; the worker only writes.
+					string reportFile = saveReportFileDialog.FileName;
+					Document.SurveyDocumentInfo reportInfo = createDocumentInfoFile();
+					List<Bitmap> reportBitmaps = GenerateComponent.ListBitmap;
+					new System.Threading.Thread(() => SherlogReport.GenerateDocx(reportFile, reportInfo, reportBitmaps)).Start();
 					break;
 				case SaveFile.SherlogReportCreatorFile: // save rep
 					Document.SurveyDocumentInfo info = createDocumentInfoFile();
@@ -424,8 +427,8 @@ namespace SherlogLite
 					if (records.Count() > 0) {
 						// Delete first tab if no control
 						if (this.panelMain.TabPages.Count == 1) {
-							HatchControl testHatch = (HatchControl)this.panelMain.TabPages[0].Controls.Find("NewHatchControl", true).First();
-							if (testHatch.ItemCount == 0) {
+							HatchControl testHatch = (HatchControl)this.panelMain.TabPages[0].Controls.Find("NewHatchControl", true).FirstOrDefault();
+							if (testHatch != null && testHatch.ItemCount == 0) {
 								this.panelMain.TabPages.RemoveAt(0);
 							}
 						}
@@ -1013,9 +1016,9 @@ namespace SherlogLite
 
 				ToolStripItem deleteItem = contextMenuStripHatch.Items.Find("deleteHatchToolStripMenuItem", true).First();
 				if (clickedTabPage != null) {
-					// Drops the trailing "x" marker and the padding before it to get the caption
-					// shown in the menu.
-					pageName = clickedTabPage.Text.Substring(0, clickedTabPage.Text.Length - 1).Trim();
+					// Drops the trailing "x" marker and the padding before it, where the caption has
+					// them, to get the caption shown in the menu.
+					pageName = clickedTabPage.Text.EndsWith("    x") ? clickedTabPage.Text.Substring(0, clickedTabPage.Text.Length - 1).Trim() : clickedTabPage.Text;
 					deleteItem.Text = string.Format("&Delete \"{0}\"", pageName);
 				}
 				contextMenuStripHatch.Show(panelMain, e.Location);
@@ -1042,7 +1045,7 @@ namespace SherlogLite
 					//Grab the tab page in question and ask the user if they want to close it
 					clickedTabPage = this.panelMain.TabPages[i];
 					ToolStripItem deleteItem = contextMenuStripHatch.Items.Find("deleteHatchToolStripMenuItem", true).First();
-					string pageName = clickedTabPage.Text.Substring(0, clickedTabPage.Text.Length - 1).Trim();
+					string pageName = clickedTabPage.Text.EndsWith("    x") ? clickedTabPage.Text.Substring(0, clickedTabPage.Text.Length - 1).Trim() : clickedTabPage.Text;
 					deleteItem.Text = string.Format("&Delete \"{0}\"", pageName);
 					contextMenuStripHatch.Show(this.panelMain, e.Location);
 					break;
@@ -1098,7 +1101,7 @@ namespace SherlogLite
 			// cursor crosses the hovered tab by the dragged tab's width. Otherwise the two tabs
 			// would swap back and forth on every move.
 			if (dragTabRect.Width < hoverTabRect.Width) {
-				Point ptHost = tc.PointToScreen(tc.Location);
+				Point ptHost = tc.PointToScreen(Point.Empty);
 				if (dragFromIndex < hoverIndex) {
 					if (((e.X - ptHost.X) > ((hoverTabRect.X + hoverTabRect.Width) - dragTabRect.Width)))
 						this.swapTabPages(tc, tp, hp);

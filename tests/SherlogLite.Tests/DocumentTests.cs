@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using DocumentFormat.OpenXml.Packaging;
 using SherlogLite.Common;
 using SherlogLite.Document;
@@ -65,6 +66,13 @@ namespace SherlogLite.Tests
             Assert.Equal(DoorType.Sliding, loadedAgain.Survey.DoorList[0].SubDoorList[0].DoorType);
             Assert.Equal(WindowType.Oval, loadedAgain.Survey.WindowList[0].SubWindowList[0].WindowType);
             Assert.Contains("<VesselName>MV Testship</VesselName>", new SurveyDocument() { DocumentInfo = info }.ToXml().OuterXml);
+
+            // The binary form keeps every part that the XML form keeps.
+            MemoryStream binary = new MemoryStream();
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Serialize(binary, info);
+            binary.Position = 0;
+            Assert.Equal(Serializer.XmlSerializeObject(info), Serializer.XmlSerializeObject((SurveyDocumentInfo)formatter.Deserialize(binary)));
         }
 
         [Fact]
@@ -130,7 +138,9 @@ namespace SherlogLite.Tests
         public void ReportHasAPagePerItemWithPicturesAndMeasurementRowsInIdOrder()
         {
             string file = Path.GetTempFileName() + ".docx";
-            Report(Survey(true), 4).SaveAs(file);
+            SurveyDocument report = Report(Survey(true), 4);
+            report.SaveAs(Path.GetTempFileName() + ".docx");
+            report.SaveAs(file);
 
             using (WordprocessingDocument doc = WordprocessingDocument.Open(file, false))
             {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
 using Infragistics.Win.UltraWinToolbars;
 using SherlogLite.Common;
 using SherlogLite.Controls;
@@ -213,6 +214,12 @@ namespace SherlogLite.Tests
             BaseControl leak = Markers(1).Single();
             Assert.IsType<SpotLeak>(leak);
             Assert.Equal(new object[] { "61.2", "5", 8, "Behind the coaming", 3, new DateTime(2024, 1, 15, 10, 35, 0) }, new object[] { leak.Measure, leak.Amplification, leak.SensorNr, leak.Comment, leak.Id, leak.Timestamp });
+
+            // With a door as the only tab, the import keeps it and adds its hatch tabs.
+            Call("deleteAllTabs");
+            Click("NewDoor");
+            OpenFile(TesterFile(), SherlogLite.OpenFile.Sherlog170Data);
+            Assert.Equal(new[] { "Door 1", "Hold 1 / Hatch 2    x", "Hold 2 / Hatch 1    x" }, form.panelMain.TabPages.Cast<TabPage>().Select(p => p.Text));
         }
 
         [Fact]
@@ -305,6 +312,64 @@ namespace SherlogLite.Tests
             Assert.True(HasColorNear(bitmaps[2], door, red));
             Assert.True(HasColorNear(bitmaps[3], window, orange));
             Assert.True(DocumentTests.HasColor(bitmaps[1], Color.FromArgb(64, 64, 64)));
+            Assert.True(((Panel)typeof(GenerateComponent).GetField("panel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsDisposed);
+        }
+
+        /// <summary>
+        /// The report is written on a thread of its own, which then says (Mono opens no document)
+        /// that it could not open it; that message box is closed here.
+        /// </summary>
+        private static void WaitAndCloseMessageBox()
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is frmMain) && f.Visible);
+                if (box != null)
+                {
+                    box.Invoke((MethodInvoker)box.Close);
+                    return;
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void SherlogReportIsWrittenFromTheDrawingsAsTheyWereWhenItsNameWasConfirmed()
+        {
+            Click("NewSpotLeak");
+            Markers(0).Single().Measure = "42.5";
+            GenerateComponent.PanelGenerate(form.panelMain);
+            SaveFileDialog dialog = Field<SaveFileDialog>("saveReportFileDialog");
+            dialog.Tag = SaveFile.SherlogReportDocument;
+            string file = Path.GetTempFileName() + ".docx";
+            dialog.FileName = file;
+            // The settings are read under their lock, so the report thread waits here while the
+            // surveyor goes on with the drawing.
+            lock (Properties.Settings.Default)
+            {
+                Call("saveReportFileDialog_FileOk", dialog, new CancelEventArgs());
+                Markers(0).Single().Measure = "99.9";
+                dialog.FileName = file + ".docx";
+            }
+            WaitAndCloseMessageBox();
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(file, false))
+                Assert.Contains("42.5", doc.MainDocumentPart.Document.Body.InnerText);
+
+            // With no name the report goes to the report folder of the settings, under the dated name.
+            string location = Properties.Settings.Default.DocumentSurveyLocation;
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            try
+            {
+                Properties.Settings.Default.DocumentSurveyLocation = folder;
+                Document.SurveyDocumentInfo info = Info();
+                new Thread(() => SherlogReport.GenerateDocx("", info, GenerateComponent.ListBitmap)) { IsBackground = true }.Start();
+                WaitAndCloseMessageBox();
+                Assert.True(File.Exists(Path.Combine(folder, string.Format("SherlogReportCreator_{0}.docx", DateTime.Now.ToString("yyyy-MM-dd")))));
+            }
+            finally
+            {
+                Properties.Settings.Default.DocumentSurveyLocation = location;
+            }
         }
 
         [Fact]

@@ -332,8 +332,10 @@ namespace SherlogLite.Controls
                 // The label is a sibling in the parent's controls, so it must be removed
                 // separately; removing this marker does not take the label with it.
                 this.Parent.Controls.Remove(LinkedControl);
+                LinkedControl.Dispose();
             }
             this.Parent.Controls.Remove(this);
+            this.Dispose();
         }
 
         protected override void OnMouseUp(MouseEventArgs e)

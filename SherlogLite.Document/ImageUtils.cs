@@ -19,10 +19,10 @@ namespace SherlogLite.Document
 		/// The position is reset to 0 so the caller can read the image from the start. The caller
 		/// owns the returned stream.
 		/// </summary>
-		public static MemoryStream ToStream(Image image, ImageFormat formaw)
+		public static MemoryStream ToStream(Image image, ImageFormat format)
 		{
 			var stream = new System.IO.MemoryStream();
-			image.Save(stream, formaw);
+			image.Save(stream, format);
 			stream.Position = 0;
 			return stream;
 		}
@@ -138,8 +138,7 @@ namespace SherlogLite.Document
 			using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				XmlSerializer xmlSerializer = new XmlSerializer(typeof(SurveyDocumentInfo));
-				SurveyDocumentInfo obj2 = (SurveyDocumentInfo)xmlSerializer.Deserialize(fs);
-				return obj2;
+				return (SurveyDocumentInfo)xmlSerializer.Deserialize(fs);
 			}
 		}
 		#endregion
@@ -169,8 +168,7 @@ namespace SherlogLite.Document
 			using (Stream stream = File.Open(filename, FileMode.Open))
 			{
 				var serializer = new XmlSerializer(typeof(SurveyDocumentInfo));
-				SurveyDocumentInfo result = (SurveyDocumentInfo)serializer.Deserialize(stream);
-				return result;
+				return (SurveyDocumentInfo)serializer.Deserialize(stream);
 			}
 		}
 		#endregion
@@ -431,7 +429,7 @@ namespace SherlogLite.Document
 
                     Picture1.LineStyle = lineStyleNone;
 
-                    Picture1.X = offset + (int)Picture1.Width/2 ;
+                    Picture1.X = offset + Picture1.Width/2 ;
                     Picture1.Y = (int)itemHeight / 2;
 
                     Dataweb.NShape.GeneralShapes.Text Text1 = (Dataweb.NShape.GeneralShapes.Text)Project.ShapeTypes["Text"].CreateInstance();
@@ -452,8 +450,8 @@ namespace SherlogLite.Document
 
                     Text1.Text = items[i * columns + j].Text;
 
-                    Group1.Children.Add((Dataweb.NShape.Advanced.Shape)Picture1);
-                    Group1.Children.Add((Dataweb.NShape.Advanced.Shape)Text1);
+                    Group1.Children.Add(Picture1);
+                    Group1.Children.Add(Text1);
 
                     // Centres each cell inside the border. With four columns, x is 80 + 50 + 125 *
                     // (1 + 2j), giving 255 to 1005, and y is 10 + 25 * (1 + 2i), giving 35 and 85.

@@ -74,7 +74,7 @@ namespace SherlogLite
                         }
                         else if (c is LinearLeak)
                         {
-                            CreateLinerLeakInPanel(c);
+                            CreateLinearLeakInPanel(c);
                         }
                         else if (c is Ventilator)
                         {
@@ -90,7 +90,7 @@ namespace SherlogLite
                     // painted by the container itself, so the order of adding sets how the lines
                     // and controls layer in DrawToBitmap.
                     panel.Controls.Add(shapeContainer);
-                    panel.Controls.Add(CreateLalbelDesignedText());
+                    panel.Controls.Add(CreateLabelDesignedText());
                     // The panel is never shown, so DrawToBitmap is what makes the controls paint.
                     // The bitmap has the full panel size, which comes from the drawing panel on
                     // the tab.
@@ -135,11 +135,11 @@ namespace SherlogLite
                         }
                         else if (c is LinearLeak)
                         {
-                            CreateLinerLeakInPanel(c);
+                            CreateLinearLeakInPanel(c);
                         }
                     }
                     panel.Controls.Add(shapeContainer);
-                    panel.Controls.Add(CreateLalbelDesignedText());
+                    panel.Controls.Add(CreateLabelDesignedText());
 
                     {
                         Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
@@ -184,12 +184,12 @@ namespace SherlogLite
                         }
                         else if (c is LinearLeak)
                         {
-                            CreateLinerLeakInPanel(c);
+                            CreateLinearLeakInPanel(c);
                         }
                     }
 
                     panel.Controls.Add(shapeContainer);
-                    panel.Controls.Add(CreateLalbelDesignedText());
+                    panel.Controls.Add(CreateLabelDesignedText());
 
                     {
                         Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
@@ -203,7 +203,6 @@ namespace SherlogLite
             // The combined list always orders hatches first, then doors, then windows, whatever
             // the tab order. The order within each kind follows the tabs. With no matching tabs,
             // the result is an empty list.
-            ListBitmap = new List<Bitmap>();
             ListBitmap = _listBitmapHatch.Concat(_listBitmapDoor).Concat(_listBitmapWindow).ToList<Bitmap>();
         }
 
@@ -258,13 +257,13 @@ namespace SherlogLite
             }
         }
 
-        private static RectangleShape CreateRectangleShape(int x, int y, int width, int height, int borderWidth, int corderRadius)
+        private static RectangleShape CreateRectangleShape(int x, int y, int width, int height, int borderWidth, int cornerRadius)
         {
             RectangleShape rs = new RectangleShape(x, y, width, height);
             rs.BackColor = Color.Transparent;
             rs.BorderColor = Color.FromArgb(64, 64, 64);
             rs.BorderWidth = borderWidth;
-            rs.CornerRadius = corderRadius;
+            rs.CornerRadius = cornerRadius;
             // The shapes are disabled so that they only show and do not take clicks.
             rs.Enabled = false;
 
@@ -522,7 +521,7 @@ namespace SherlogLite
         /// The credit line is anchored 350 pixels from the right and 30 from the bottom. On a panel
         /// narrower than 350 pixels it starts at a negative x and is clipped.
         /// </summary>
-        private static Label CreateLalbelDesignedText()
+        private static Label CreateLabelDesignedText()
         {
             return new Label()
             {
@@ -564,14 +563,14 @@ namespace SherlogLite
         private static void CreateOpenHatchInPanel(Control c)
         {
             OpenHatchIn openHatchIn = (OpenHatchIn)c;
-            OpenHatchIn newOpenHatchOut = new OpenHatchIn();
-            newOpenHatchOut.Name = "OpenHatchIn";
-            newOpenHatchOut.Location = openHatchIn.Location;
-            newOpenHatchOut.Width = openHatchIn.Width;
-            newOpenHatchOut.Height = openHatchIn.Height;
-            newOpenHatchOut.BringToFront();
+            OpenHatchIn newOpenHatchIn = new OpenHatchIn();
+            newOpenHatchIn.Name = "OpenHatchIn";
+            newOpenHatchIn.Location = openHatchIn.Location;
+            newOpenHatchIn.Width = openHatchIn.Width;
+            newOpenHatchIn.Height = openHatchIn.Height;
+            newOpenHatchIn.BringToFront();
 
-            panel.Controls.Add(newOpenHatchOut);
+            panel.Controls.Add(newOpenHatchIn);
             shapeContainer.Shapes.Add(CreateLineShape(openHatchIn));
             panel.Controls.Add(CreateLabelMeasure(openHatchIn));
             panel.Controls.Add(CreateLabelMeasureId(openHatchIn));
@@ -609,7 +608,7 @@ namespace SherlogLite
             panel.Controls.Add(CreateLabelMeasureId(drainValve));
         }
 
-        private static void CreateLinerLeakInPanel(Control c)
+        private static void CreateLinearLeakInPanel(Control c)
         {
             LinearLeak linearLeak = (LinearLeak)c;
             LinearLeak newLinearLeak = new LinearLeak();

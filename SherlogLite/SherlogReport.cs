@@ -43,8 +43,6 @@ namespace SherlogLite
             FileInfo fileInfoTemplateFirstPage;
             FileInfo fileInfoTemplate;
 
-            List<Bitmap> renderImages = listBitmap;
-
             // Both template settings are checked before anything is written. These throws are
             // outside the try below, so they reach the caller.
             if (Properties.Settings.Default.DocumentSurveyTemplateFirstPage == string.Empty)
@@ -85,7 +83,7 @@ namespace SherlogLite
                     FirstPageTemplateFile = fileInfoTemplateFirstPage.FullName,
                     DocumentInfo = info,
                     Title = fileInfoTemplateFirstPage.Name,
-                    ListBitmap = renderImages
+                    ListBitmap = listBitmap
                 };
 
                 // An empty name means the export folder is taken from settings and the file gets
@@ -129,10 +127,10 @@ namespace SherlogLite
                 {
                     try
                     {
-                        var info2 = new ProcessStartInfo("explorer.exe");
-                        info2.UseShellExecute = false;
-                        info2.Arguments = string.Format("/select,\"{0}\"", fileInfo.DirectoryName);
-                        Process.Start(info2);
+                        var explorerInfo = new ProcessStartInfo("explorer.exe");
+                        explorerInfo.UseShellExecute = false;
+                        explorerInfo.Arguments = string.Format("/select,\"{0}\"", fileInfo.DirectoryName);
+                        Process.Start(explorerInfo);
                     }
                     catch
                     {
@@ -154,7 +152,7 @@ namespace SherlogLite
         {
             var screenshot = new Bitmap(Width, Height);
 
-            using (var imageHandler = Graphics.FromImage((Image)screenshot))
+            using (var imageHandler = Graphics.FromImage(screenshot))
             {
                 imageHandler.CopyFromScreen(new Point(X, Y), Point.Empty, new System.Drawing.Size(Width, Height));
             }

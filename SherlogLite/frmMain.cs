@@ -47,10 +47,8 @@ namespace SherlogLite
 			// Set before InitializeComponent so the form is double-buffered from its first paint.
 			this.DoubleBuffered = true;
 			InitializeComponent();
-			Infragistics.Win.UltraWinToolbars.RibbonTab OnglePrincipal;
 			Infragistics.Win.Office2010ColorTable.ColorScheme = Infragistics.Win.Office2010ColorScheme.Blue;
-			OnglePrincipal = ultraToolbarsManager1.Ribbon.Tabs["Data"];
-			ultraToolbarsManager1.Ribbon.SelectedTab = OnglePrincipal;
+			ultraToolbarsManager1.Ribbon.SelectedTab = ultraToolbarsManager1.Ribbon.Tabs["Data"];
 			ultraToolbarsManager1.Style = Infragistics.Win.UltraWinToolbars.ToolbarStyle.Office2010;
 		}
 		#endregion
@@ -68,8 +66,8 @@ namespace SherlogLite
 		/// </summary>
 		private HatchControl createNewHatch() {
 		// Update imagine buttons
-		((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = true;
-		((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["Generate"].Visible = true;
+		ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["AddObject"].Visible = true;
+		ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["Generate"].Visible = true;
 		UpdateEnabledDisabledTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort", "NewSpotLeak",
 								"NewLinearLeak", "SherlogReport"}, true);
 		UpdateVisibilityTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort", "NewSpotLeak",
@@ -98,15 +96,15 @@ namespace SherlogLite
 		
 		private void newHatchControl_HoldChanged(object sender, System.EventArgs e) {
 			activeHatchControl = (HatchControl)sender;
-			setHatchPageNameHatch();
+			setPageNameHatch();
 		}
 
 		private void newHatchControl_HatchChanged(object sender, System.EventArgs e) {
 			activeHatchControl = (HatchControl)sender;
-			setHatchPageNameHatch();
+			setPageNameHatch();
 		}
 
-		private void setHatchPageNameHatch() {
+		private void setPageNameHatch() {
 			if (activeHatchControl != null) {
 				((TabPage)activeHatchControl.Parent).Text = string.Format("Hold {0} / Hatch {1}", activeHatchControl.Hold, activeHatchControl.Hatch)+"    x";
 			}
@@ -121,8 +119,8 @@ namespace SherlogLite
 		/// </summary>
 		private DoorControl createNewDoor() {
 		// Update imagine buttons
-		((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = true;
-		((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["Generate"].Visible = true;
+		ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["AddObject"].Visible = true;
+		ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["Generate"].Visible = true;
 		UpdateEnabledDisabledTools(new string[] {"NewSpotLeak", "NewLinearLeak", "SherlogReport"}, true);
 		UpdateVisibilityTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort"}, false);
 		UpdateVisibilityTools(new string[] {"NewSpotLeak", "NewLinearLeak"}, true);
@@ -130,7 +128,7 @@ namespace SherlogLite
 		DoorControl newDoorControl;
 
 		newDoorControl = new DoorControl();
-		newDoorControl.DoorChanged += new System.EventHandler(this.newDoorControl_HatchChanged);
+		newDoorControl.DoorChanged += new System.EventHandler(this.newDoorControl_DoorChanged);
 		newDoorControl.Name = "NewDoorControl";
 
 		TabPage newTabPage = new TabPage();
@@ -145,15 +143,15 @@ namespace SherlogLite
 		return newDoorControl;
 		}
 
-		private void setHatchPageNameDoor() {
+		private void setPageNameDoor() {
 			if (activeDoorControl != null) {
 				((TabPage)activeDoorControl.Parent).Text = string.Format("Door {0}", activeDoorControl.DoorID) + "    x";
 			}
 		}
 
-		private void newDoorControl_HatchChanged(object sender, System.EventArgs e) {
+		private void newDoorControl_DoorChanged(object sender, System.EventArgs e) {
 			activeDoorControl = (DoorControl)sender;
-			setHatchPageNameDoor();
+			setPageNameDoor();
 		}
 		#endregion
 
@@ -164,8 +162,8 @@ namespace SherlogLite
 		/// </summary>
 		private WindowControl createNewWindow() {
 		// Update imagine buttons
-		((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = true;
-		((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["Generate"].Visible = true;
+		ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["AddObject"].Visible = true;
+		ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["Generate"].Visible = true;
 		UpdateEnabledDisabledTools(new string[] {"NewSpotLeak", "NewLinearLeak", "SherlogReport"}, true);
 		UpdateVisibilityTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort"}, false);
 		UpdateVisibilityTools(new string[] {"NewSpotLeak", "NewLinearLeak"}, true);
@@ -173,7 +171,7 @@ namespace SherlogLite
 		WindowControl newWindowControl;
 
 		newWindowControl = new WindowControl();
-		newWindowControl.WindowChanged += new System.EventHandler(this.newWindowControl_HatchChanged);
+		newWindowControl.WindowChanged += new System.EventHandler(this.newWindowControl_WindowChanged);
 		newWindowControl.Name = "NewWindowControl";
 
 		TabPage newTabPage = new TabPage();
@@ -188,15 +186,15 @@ namespace SherlogLite
 		return newWindowControl;
 		}
 
-		private void setHatchPageNameWindow() {
+		private void setPageNameWindow() {
 			if (activeWindowControl != null) {
 				((TabPage)activeWindowControl.Parent).Text = string.Format("Window {0}", activeWindowControl.WindowID) + "    x";
 			}
 		}
 
-		private void newWindowControl_HatchChanged(object sender, System.EventArgs e) {
+		private void newWindowControl_WindowChanged(object sender, System.EventArgs e) {
 			activeWindowControl = (WindowControl)sender;
-			setHatchPageNameWindow();
+			setPageNameWindow();
 		}
 		#endregion
 
@@ -364,8 +362,8 @@ namespace SherlogLite
 					// Clearing the tabs leaves no page, so the object and generate groups are
 					// hidden and disabled until a new tab is added.
 					deleteAllTabs();
-					((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = false;
-					((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["Generate"].Visible = false;
+					ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["AddObject"].Visible = false;
+					ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["Generate"].Visible = false;
 					UpdateEnabledDisabledTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort", "NewSpotLeak",
 								"NewLinearLeak", "SherlogReport"}, false);
 					CurrentFile = string.Empty;
@@ -515,10 +513,10 @@ namespace SherlogLite
 		private Document.SurveyDocumentInfo createDocumentInfoFile() {
 			Document.SurveyDocumentInfo info = new Document.SurveyDocumentInfo();
 			info.PCInformation = new Document.PCInformation();
-			Document.Operator student = new Document.Operator();
-			student.Name = SherlogLite.Properties.Settings.Default.Operator_Name;
-			student.CertificateNr = SherlogLite.Properties.Settings.Default.Operator_CertificateNumber;
-			info.Operator = student;
+			Document.Operator surveyOperator = new Document.Operator();
+			surveyOperator.Name = SherlogLite.Properties.Settings.Default.Operator_Name;
+			surveyOperator.CertificateNr = SherlogLite.Properties.Settings.Default.Operator_CertificateNumber;
+			info.Operator = surveyOperator;
 			Document.DeviceInformation deviceInfo = new Document.DeviceInformation();
 			deviceInfo.EquipmentNr = SherlogLite.Properties.Settings.Default.Device_SerialNumber;
 			deviceInfo.CalibrationDate = SherlogLite.Properties.Settings.Default.Device_LastCalibrationDate;
@@ -526,7 +524,7 @@ namespace SherlogLite
 
 
 			info.Survey = new Document.Survey();
-			info.Survey.Operator = student;
+			info.Survey.Operator = surveyOperator;
 			info.Survey.HoldList = new List<Document.Hold>();
 			info.Survey.DoorList = new List<Document.Door>();
 			info.Survey.WindowList = new List<Document.Window>();
@@ -547,10 +545,10 @@ namespace SherlogLite
 					Document.SubHatch SubHatch = new Document.SubHatch();
 					SubHatch.HoldNr = ((HatchControl)tp.Controls.Find("NewHatchControl", true).First()).Hold;
 					SubHatch.HatchNr = ((HatchControl)tp.Controls.Find("NewHatchControl", true).First()).Hatch;
-					SubHatch.NrOfPanels = ((HatchControl)tp.Controls.Find("NewHatchControl", true).First()).Panels; ;
+					SubHatch.NrOfPanels = ((HatchControl)tp.Controls.Find("NewHatchControl", true).First()).Panels;
 					SubHatch.EmitterList = new List<Document.Emitter>();
 					SubHatch.MeasurementList = new List<Document.Measurement>();
-					SubHatch.BowDirection = (Document.BowDirection)((HatchControl)tp.Controls.Find("NewHatchControl", true).First()).BowDirection;
+					SubHatch.BowDirection = ((HatchControl)tp.Controls.Find("NewHatchControl", true).First()).BowDirection;
 					Hatch.SubHatchList.Add(SubHatch);
 
 					// Only direct children of the drawing panel are read, so a marker placed
@@ -570,7 +568,7 @@ namespace SherlogLite
 						}
 						// Measurement
 						else if ((c is OpenHatchIn) || (c is OpenHatchEnd) || (c is SpotLeak) || (c is LinearLeak) || (c is DrainValve) || (c is LoadingPort) || (c is Ventilator)) {
-							Document.Measurement measurement = CreateMesurementDocument(c);
+							Document.Measurement measurement = CreateMeasurementDocument(c);
 							SubHatch.MeasurementList.Add(measurement);
 
 							// change XY value for Linearleak
@@ -580,21 +578,21 @@ namespace SherlogLite
 				}
 				// Door page
 				else if (tp.Controls.ContainsKey("NewDoorControl")) {
-					Document.Door doorNr = new Document.Door();
-					doorNr.DoorNr = ((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorID;
-					info.Survey.DoorList.Add(doorNr);
+					Document.Door door = new Document.Door();
+					door.DoorNr = ((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorID;
+					info.Survey.DoorList.Add(door);
 
 					Document.SubDoor subDoor = new Document.SubDoor();
 					subDoor.DoorNr = ((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorID;
 					subDoor.MeasurementList = new List<Document.Measurement>();
-					subDoor.DoorType = (Document.DoorType)((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorType;
-					subDoor.DoorPosition= (Document.DoorPosition)((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorPosition;
-					doorNr.SubDoorList = new List<Document.SubDoor>();
-					doorNr.SubDoorList.Add(subDoor);
+					subDoor.DoorType = ((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorType;
+					subDoor.DoorPosition= ((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).DoorPosition;
+					door.SubDoorList = new List<Document.SubDoor>();
+					door.SubDoorList.Add(subDoor);
 
 					foreach (Control c in ((DoorControl)tp.Controls.Find("NewDoorControl", true).First()).Controls.Find("panelDrawing", true).First().Controls) {
 						if ((c is SpotLeak) || (c is LinearLeak)) {
-							Document.Measurement measurement = CreateMesurementDocument(c);
+							Document.Measurement measurement = CreateMeasurementDocument(c);
 							subDoor.MeasurementList.Add(measurement);
 
 							// change XY value for Linearleak
@@ -604,19 +602,19 @@ namespace SherlogLite
 				}
 				// Window page
 				else if (tp.Controls.ContainsKey("NewWindowControl")) {
-					Document.Window windowNr = new Document.Window();
-					windowNr.WindowNr = ((WindowControl)tp.Controls.Find("NewWindowControl", true).First()).WindowID;
-					info.Survey.WindowList.Add(windowNr);
+					Document.Window window = new Document.Window();
+					window.WindowNr = ((WindowControl)tp.Controls.Find("NewWindowControl", true).First()).WindowID;
+					info.Survey.WindowList.Add(window);
 
 					Document.SubWindow subWindow = new Document.SubWindow();
 					subWindow.WindowNr = ((WindowControl)tp.Controls.Find("NewWindowControl", true).First()).WindowID;
 					subWindow.MeasurementList = new List<Document.Measurement>();
 					subWindow.WindowType = (Document.WindowType)((WindowControl)tp.Controls.Find("NewWindowControl", true).First()).WindowType;
-					windowNr.SubWindowList = new List<Document.SubWindow>();
-					windowNr.SubWindowList.Add(subWindow);
+					window.SubWindowList = new List<Document.SubWindow>();
+					window.SubWindowList.Add(subWindow);
 					foreach (Control c in ((WindowControl)tp.Controls.Find("NewWindowControl", true).First()).Controls.Find("panelDrawing", true).First().Controls) {
 						if ((c is SpotLeak) || (c is LinearLeak)) {
-							Document.Measurement measurement = CreateMesurementDocument(c);
+							Document.Measurement measurement = CreateMeasurementDocument(c);
 							subWindow.MeasurementList.Add(measurement);
 
 							// change XY value for Linearleak
@@ -631,7 +629,7 @@ namespace SherlogLite
 		/// <summary>
 		/// MaxRms is filled with the same value as Rms, because a control holds only one reading.
 		/// </summary>
-		private Document.Measurement CreateMesurementDocument(Control c) {
+		private Document.Measurement CreateMeasurementDocument(Control c) {
 			Document.Measurement measurement = new Document.Measurement() {
 				Id = ((BaseControl)c).Id,
 				Rms = ((BaseControl)c).Measure,
@@ -771,8 +769,8 @@ namespace SherlogLite
 				}
 			}
 			// Load Door scheme
-			foreach (Document.Door doorNr in info.Survey.DoorList) {
-				foreach (Document.SubDoor subDoor in doorNr.SubDoorList) {
+			foreach (Document.Door door in info.Survey.DoorList) {
+				foreach (Document.SubDoor subDoor in door.SubDoorList) {
 					DoorControl doorCtrl = createNewDoor();
 					doorCtrl.setDoorPanels(subDoor.DoorNr, subDoor.DoorType, subDoor.DoorPosition);
 
@@ -811,8 +809,8 @@ namespace SherlogLite
 				}
 			}
 			// Load Window scheme
-			foreach (Document.Window windowNr in info.Survey.WindowList) {
-				foreach (Document.SubWindow subWindow in windowNr.SubWindowList) {
+			foreach (Document.Window window in info.Survey.WindowList) {
+				foreach (Document.SubWindow subWindow in window.SubWindowList) {
 					WindowControl windowCtrl = createNewWindow();
 					windowCtrl.setWindowPanels(subWindow.WindowNr, subWindow.WindowType);
 
@@ -970,12 +968,12 @@ namespace SherlogLite
 
 		private void UpdateEnabledDisabledTools(string[] toolsKey, bool enabled) {
 			for (int i = 0; i < toolsKey.Length; i++) {
-				((Infragistics.Win.UltraWinToolbars.ToolsCollectionBase)(ultraToolbarsManager1.Tools))[toolsKey[i]].SharedProps.Enabled = enabled;
+				ultraToolbarsManager1.Tools[toolsKey[i]].SharedProps.Enabled = enabled;
 			}
 		}
 		private void UpdateVisibilityTools(string[] toolsKey, bool visibility) {
 			for (int i = 0; i < toolsKey.Length; i++) {
-				((Infragistics.Win.UltraWinToolbars.ToolsCollectionBase)(ultraToolbarsManager1.Tools))[toolsKey[i]].SharedProps.Visible = visibility;
+				ultraToolbarsManager1.Tools[toolsKey[i]].SharedProps.Visible = visibility;
 			}
 		}
 
@@ -989,8 +987,8 @@ namespace SherlogLite
 				this.panelMain.SelectedIndex = selectedIndex;
 			}
 			if (panelMain.TabPages.Count <= 0) {
-				((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = false;
-				((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["Generate"].Visible = false;
+				ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["AddObject"].Visible = false;
+				ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["Generate"].Visible = false;
 				UpdateEnabledDisabledTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort", "NewSpotLeak",
 							"NewLinearLeak", "SherlogReport"}, false);
 			}
@@ -1052,8 +1050,8 @@ namespace SherlogLite
 				}
 			}
 			if (panelMain.TabPages.Count <= 0) {
-				((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["AddObject"].Visible = false;
-				((Infragistics.Win.UltraWinToolbars.RibbonTabCollectionBase)(ultraToolbarsManager1.Ribbon.Tabs))["Data"].Groups["Generate"].Visible = false;
+				ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["AddObject"].Visible = false;
+				ultraToolbarsManager1.Ribbon.Tabs["Data"].Groups["Generate"].Visible = false;
 				UpdateEnabledDisabledTools(new string[] {"NewEmitter", "NewOpenHatch", "NewOpenHatchEnd", "NewDrainValve", "NewVentilator", "NewLoadingPort", "NewSpotLeak",
 							"NewLinearLeak", "SherlogReport"}, false);
 			}
@@ -1070,7 +1068,6 @@ namespace SherlogLite
 				return;
 
 			TabPage tp = (TabPage)tc.Tag;
-			int dragToIndex = tc.TabPages.IndexOf(tp);
 			tc.DoDragDrop(tp, DragDropEffects.All);
 		}
 
@@ -1091,7 +1088,7 @@ namespace SherlogLite
 				e.Effect = DragDropEffects.None;
 				return;
 			}
-			TabPage hp = (TabPage)tc.TabPages[hoverIndex];
+			TabPage hp = tc.TabPages[hoverIndex];
 			e.Effect = DragDropEffects.Move;
 			if (tp == hp)
 				return;
@@ -1262,7 +1259,7 @@ namespace SherlogLite
 					// bytes are written. A single Read call is relied on to fill it.
 					Byte[] buffer = new Byte[resource.Length + 1];
 					resource.Read(buffer, 0, Convert.ToInt32(resource.Length));
-					output.Write(buffer, 0, Convert.ToInt32(buffer.Length - 1));
+					output.Write(buffer, 0, buffer.Length - 1);
 				}
 			}
 		}

@@ -139,7 +139,6 @@ namespace SherlogLite.Document
         {
             DocX doc = DocX.Load(_firstpagetemplateFile);
             _bitmapIndex = 0;
-            string title = Title;
 
             // set these fields which word can find in autotext (Title, creation/modification dates, language)
             doc.AddCoreProperty("dc:title", Title);
@@ -194,9 +193,6 @@ namespace SherlogLite.Document
                 removePictureLegend(doc);
             }
 
-            // The page passes set Title to each page's kind; the document's own title comes back
-            // for the next Generate.
-            Title = title;
             return doc;
         }
 
@@ -228,11 +224,10 @@ namespace SherlogLite.Document
                                 maindocument.InsertDocument(docToInsert, true, true, MergingMode.Both);
                             }
                         
-                        Title = "Hatch";
-                        replaceTitleFields(maindocument, Title);
+                        replaceTitleFields(maindocument, "Hatch");
                         replacePageFieldsHatch(maindocument, subHatch);                        
                         replacePicture(maindocument);
-                        replacePictureLegend(maindocument, Title);
+                        replacePictureLegend(maindocument, "Hatch");
                         replaceMeasurementFields(maindocument, subHatch.MeasurementList);
                     }
                 }
@@ -274,11 +269,10 @@ namespace SherlogLite.Document
                             maindocument.InsertDocument(docToInsert, true, true, MergingMode.Both);
                         }
 
-                    Title = "Door";
-                    replaceTitleFields(maindocument, Title);
+                    replaceTitleFields(maindocument, "Door");
                     replacePageFieldsDoor(maindocument, subDoor);                    
                     replacePicture(maindocument);
-                    replacePictureLegend(maindocument, Title);
+                    replacePictureLegend(maindocument, "Door");
                     replaceMeasurementFields(maindocument, subDoor.MeasurementList);
                 }
             }
@@ -318,11 +312,10 @@ namespace SherlogLite.Document
                             maindocument.InsertDocument(docToInsert, true, true, MergingMode.Both);
                         }
 
-                    Title = "Window";
-                    replaceTitleFields(maindocument, Title);
+                    replaceTitleFields(maindocument, "Window");
                     replacePageFieldsWindow(maindocument, subWindow);                    
                     replacePicture(maindocument);
-                    replacePictureLegend(maindocument, Title);
+                    replacePictureLegend(maindocument, "Window");
                     replaceMeasurementFields(maindocument, subWindow.MeasurementList);
                 }
             }

@@ -34,10 +34,19 @@ namespace SherlogLite
             ser.XmlSerializeObject(FullDocumentName, info);
         }
 
+        /// <summary>
+        /// The default report name carries today's date, for example
+        /// SherlogReportCreator_2024-01-31.docx.
+        /// </summary>
+        public static string DefaultReportFileName()
+        {
+            return string.Format("SherlogReportCreator_{0}.docx", DateTime.Now.ToString("yyyy-MM-dd"));
+        }
+
         public static void GenerateDocx(string FullDocumentName, SurveyDocumentInfo info, List<Bitmap> listBitmap)
         {
             string documentExportPath = "";
-            string documentFileName = string.Format("SherlogReportCreator_{0}.docx", DateTime.Now.ToString("yyyy-MM-dd"));
+            string documentFileName = DefaultReportFileName();
 
             FileInfo fileInfo;
             FileInfo fileInfoTemplateFirstPage;

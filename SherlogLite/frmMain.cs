@@ -293,9 +293,7 @@ namespace SherlogLite
 					GenerateComponent.PanelGenerate(panelMain);
 					saveReportFileDialog.Tag = SaveFile.SherlogReportDocument;
 					saveReportFileDialog.Filter = "Word document|*.docx";
-					// The default report name carries today's date, for example
-					// SherlogReportCreator_2024-01-31.docx.
-					saveReportFileDialog.FileName = string.Format("SherlogReportCreator_{0}.docx", DateTime.Now.ToString("yyyy-MM-dd"));
+					saveReportFileDialog.FileName = SherlogReport.DefaultReportFileName();
 					saveReportFileDialog.ShowDialog();
 
 					break;
